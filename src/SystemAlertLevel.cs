@@ -1,0 +1,12 @@
+namespace ExtensionUtility
+{
+    /// <summary>
+    /// Severity rises from Info to Error.
+    /// </summary>
+    public enum SystemAlertLevel
+    {
+        Info,
+        Warning,
+        Error
+    }
+}
