@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using AlbeRo.Logger;
+using NLog;
 
 namespace ExtensionUtility
 {
@@ -11,7 +11,7 @@ namespace ExtensionUtility
     /// </summary>
     public static class FileSecurityUtility
     {
-        private static readonly FENBENOLogger logger = FENBENOLogManager.GetCurrentClassLogger();
+        private static readonly Logger logger = LogManager.GetCurrentClassLogger();
 
         /// <summary>
         /// Returns false instead of throwing on any failure, including a missing file or denied
